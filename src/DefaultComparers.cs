@@ -9,7 +9,7 @@ namespace Ace.Linq {
 
         public static Func<T, T, bool> EqualityComparer<T>() {
             return (x, y) => {
-                // A null x matches neither interface and falls through to the reference check, so
+                // A null x matches neither interface and falls through to object.Equals, so
                 // two nulls compare equal.
                 if (x is IEquatable<T> t) {
                     return t.Equals(y);
@@ -17,7 +17,7 @@ namespace Ace.Linq {
                 if (x is IComparable<T> u) {
                     return u.CompareTo(y) == 0;
                 }
-                return (object)x == (object)y;
+                return object.Equals(x, y);
             };
         }
 

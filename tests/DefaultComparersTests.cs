@@ -55,6 +55,7 @@ namespace Ace.Linq.Tests {
             Assert.True(objects(item, item));
             Assert.False(objects(item, new object()));
             Assert.True(objects(null, null));
+            Assert.True(DefaultComparers.EqualityComparer<KeyValuePair<int, int>>()(new(1, 2), new(1, 2)));
         }
 
         [Fact]
