@@ -6,8 +6,8 @@ namespace Ace.Linq.Comparers {
 
         readonly Func<T, T, int> comparer;
 
-        public DelegateComparer(Func<T, T, int> x) {
-            this.comparer = x;
+        public DelegateComparer(Func<T, T, int> comparer) {
+            this.comparer = comparer;
         }
 
         /// <summary>

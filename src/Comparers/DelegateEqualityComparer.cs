@@ -6,8 +6,8 @@ namespace Ace.Linq.Comparers {
 
         readonly Func<T, T, bool> comparer;
 
-        public DelegateEqualityComparer(Func<T, T, bool> x) {
-            this.comparer = x;
+        public DelegateEqualityComparer(Func<T, T, bool> comparer) {
+            this.comparer = comparer;
         }
 
         /// <summary>
